@@ -72,8 +72,7 @@ public class ColliderHandler : MonoBehaviour
                  GameObject.Find("PushSound").GetComponent<AudioSource>().Play();
                 GameObject.Find("item5").GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
                 GameObject.Find("item5").GetComponent<BoxCollider>().enabled = false;
-                    // Unlike the other four, this bin sprite is set to alpha 0, not 1.
-                    GameObject.Find("binitem5").GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
+                    GameObject.Find("binitem5").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
                 GeneralClass.minigameitem = GeneralClass.minigameitem + 1;
                 // The fifth item ends the round with the next button instead of another pointer,
                 // since HandlePointer would index past minigamearr[4].
