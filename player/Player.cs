@@ -11,17 +11,23 @@ public static class Player
 {
 	public static int Main(string[] args)
 	{
-		Scenes.Add();
-		string scene = args.Length > 0 ? args[0] : "SplashScene";
-		if (!Engine.scenes.ContainsKey(scene))
-		{
-			Console.WriteLine("no scene " + scene + "; scenes: " + string.Join(", ", Engine.scenes.Keys));
-			return 1;
-		}
-		Engine.Open(scene);
+		if (!Open(args.Length > 0 ? args[0] : "SplashScene")) return 1;
 		string line;
 		while ((line = Console.ReadLine()) != null) Do(line);
 		return 0;
+	}
+
+	// Starts the game at the named scene.
+	public static bool Open(string scene)
+	{
+		Scenes.Add();
+		if (!Engine.scenes.ContainsKey(scene))
+		{
+			Console.WriteLine("no scene " + scene + "; scenes: " + string.Join(", ", Engine.scenes.Keys));
+			return false;
+		}
+		Engine.Open(scene);
+		return true;
 	}
 
 	// Carries out one command; one that cannot be carried out says why in one line and changes nothing.
