@@ -111,6 +111,8 @@ public static class Player
 		if (text != null) parts.Add("text \"" + text.text + "\" " + text.color);
 		var renderer = gameObject.GetComponent<Renderer>();
 		if (renderer != null) parts.Add("offset " + renderer.sharedMaterial.GetTextureOffset("_MainTex"));
+		var animation = gameObject.GetComponent<Animation>();
+		if (animation != null) parts.Add("clip " + (animation.isPlaying ? "playing" : "stopped"));
 		var sound = gameObject.GetComponent<AudioSource>();
 		if (sound != null) parts.Add("sound " + (sound.isPlaying ? "playing" : "stopped"));
 		var particles = gameObject.GetComponent<ParticleSystem>();
