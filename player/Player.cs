@@ -63,9 +63,9 @@ public static class Player
 	// A tap takes a frame, so a scene it asks for opens.
 	static string Tap(string name)
 	{
-		if (Missing(name) != null) return Missing(name);
-		var button = GameObject.Find(name).GetComponent<tk2dButton>();
-		string error = button == null ? name + " is no button" : button.Tap();
+		var gameObject = GameObject.Find(name);
+		var button = gameObject == null ? null : gameObject.GetComponent<tk2dButton>();
+		string error = Missing(name) ?? (button == null ? name + " is no button" : button.Tap());
 		if (error == null) Engine.Frame();
 		return error;
 	}

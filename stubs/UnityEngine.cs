@@ -255,11 +255,6 @@ namespace UnityEngine
 
 		internal static void Load(string name)
 		{
-			if (!scenes.ContainsKey(name))
-			{
-				Debug.Log("Scene '" + name + "' couldn't be loaded");
-				return;
-			}
 			foreach (var gameObject in objects.ToList()) Disable(gameObject);
 			loads++;
 			objects = new List<GameObject>();
