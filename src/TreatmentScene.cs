@@ -98,6 +98,8 @@ public class TreatmentScene : MonoBehaviour
             GameObject.Find("pumppracer").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
             GameObject.Find("BloodPressureSound").GetComponent<AudioSource>().Play();
             GameObject.Find("pumppracer").GetComponent<Animation>().Play("PumpPracerAnimation");
+            // With Cube's collider off from the fourth pump, the cuff takes no more clicks.
+            GameObject.Find("Cube").GetComponent<BoxCollider>().enabled = false;
             // The fourth pump shows no new number. After 2 s WaitForBloodPressureValue sets the
             // final 120, and 3 s after that the machine goes back to the tray.
             Invoke("WaitForBloodPressureValue", 2);
@@ -106,8 +108,6 @@ public class TreatmentScene : MonoBehaviour
     void WaitForBloodPressureValue()
     {
         GameObject.Find("TextMesh").GetComponent<tk2dTextMesh>().text = 120.ToString();
-        // With Cube's collider off, the cuff takes no more clicks while the reading is shown.
-        GameObject.Find("Cube").GetComponent<BoxCollider>().enabled = false;
         Invoke("BackBloodPressureMachineToTray", 3);
     }
     void BackBloodPressureMachineToTray()

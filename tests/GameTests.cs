@@ -131,10 +131,10 @@ public class GameTests
 			Play("tap Cube");
 			Assert.Equal(reading, Text("TextMesh"));
 		}
-		Play("tap Cube", "wait 2.1");
-		Assert.Equal("120", Text("TextMesh"));
-		Play("tap Cube");
+		Play("tap Cube", "tap Cube");
 		Assert.Contains("Cube's collider is off", output.ToString());
+		Play("wait 2.1");
+		Assert.Equal("120", Text("TextMesh"));
 	}
 
 	[Fact]
