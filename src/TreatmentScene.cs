@@ -63,17 +63,17 @@ public class TreatmentScene : MonoBehaviour
     }
     void HandleBloodPressure()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("pointer1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         // Adds a new DownArrowEffect on every call. The pointer is hidden again by
-        // HanlePointerColor, not by removing this component.
+        // HandlePointerColor, not by removing this component.
         GameObject.Find("pointer1").AddComponent<DownArrowEffect>();
         GameObject.Find("bloodpressuretray").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("bloodpressmachineOnArm").GetComponent<BoxCollider>().enabled = true;
     }
     public void HandleBloodPressureTray()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         // Tools are hidden with alpha 0 instead of SetActive(false). That keeps them findable by
         // GameObject.Find for later steps, such as the alpha test in HandleStethoEffect.
         GameObject.Find("bloodpressuretray").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -123,7 +123,7 @@ public class TreatmentScene : MonoBehaviour
     }
     void HandleStethoEffect()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("pointer2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("pointer2").AddComponent<DownArrowEffect>();
         // Colliders are turned on only if the stethoscope still shows on the tray.
@@ -135,7 +135,7 @@ public class TreatmentScene : MonoBehaviour
     }
     public void HandleStethoTray()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("stethotray").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("stethotray").GetComponent<BoxCollider>().enabled = false;
         GameObject.Find("heartbeat").GetComponent<Animation>().Play("HeartBeatAnimation");
@@ -167,7 +167,7 @@ public class TreatmentScene : MonoBehaviour
     }
     public void HandleInjection()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("injectiontray").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("injectionbacktray").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("medicinetray").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -176,7 +176,7 @@ public class TreatmentScene : MonoBehaviour
     }
     void HandleInjectionEffect()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("pointer3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("pointer3").AddComponent<DownArrowEffect>();
         GameObject.Find("injectiontray").GetComponent<BoxCollider>().enabled = true;
@@ -265,7 +265,7 @@ public class TreatmentScene : MonoBehaviour
     /// </summary>
     void HandleNeck()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("pointer4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("pointer4").AddComponent<DownArrowEffect>();
         GameObject.Find("neckredness").GetComponent<tk2dButton>().enabled = true;
@@ -273,7 +273,7 @@ public class TreatmentScene : MonoBehaviour
 
     void HandleNeckClick()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("thirod").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("germ1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("germ2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -331,7 +331,7 @@ public class TreatmentScene : MonoBehaviour
 
     void HandleNose()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("pointer5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("pointer5").AddComponent<DownArrowEffect>();
         GameObject.Find("noseredness").GetComponent<tk2dButton>().enabled = true;
@@ -339,7 +339,7 @@ public class TreatmentScene : MonoBehaviour
 
     void HandleNoseClick()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("nosemirror").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("noseinner").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("noseblood").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -370,7 +370,7 @@ public class TreatmentScene : MonoBehaviour
     }
     void HandleArm()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("pointer6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("pointer6").AddComponent<DownArrowEffect>();
         GameObject.Find("armredness").GetComponent<tk2dButton>().enabled = true;
@@ -379,7 +379,7 @@ public class TreatmentScene : MonoBehaviour
     }
     void HandleArmClick()
     {
-        HanlePointerColor();
+        HandlePointerColor();
         GameObject.Find("xray").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("bone").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("brokenbone").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -402,7 +402,7 @@ public class TreatmentScene : MonoBehaviour
             print(timer);
         }
     }
-    void HanlePointerColor()
+    void HandlePointerColor()
     {
         // Uses only the length of pointerarr and looks up "pointer1".."pointerN" by name. Each of
         // those objects must exist and be active, or GetComponent fails. GameObject.Find skips
