@@ -175,7 +175,7 @@ public class ColliderHandler : MonoBehaviour
                     {
                         // Called on every stay tick once the redness has reached alpha 0, not just
                         // once.
-                        TreatmentScene.instance.HandleSeazerBack();
+                        TreatmentScene.instance.HandleCeazerBack();
                     }         
             }
             

@@ -232,7 +232,7 @@ public class TreatmentScene : MonoBehaviour
 
     }
 
-    public void HandleSeazerBack()
+    public void HandleCeazerBack()
     {
         Destroy(GameObject.Find("ceazer"));
         Destroy(GameObject.Find("image1"));
