@@ -7,10 +7,10 @@ public class MoveTo : MonoBehaviour {
     
     }
     /// <summary>
-    /// Moves the given object to X,Y after the delay; iTween then calls oncompltefunction on obj.
+    /// Moves the given object to X,Y after the delay; iTween then calls oncompletefunction on obj.
     /// </summary>
-    public void Moveto (GameObject gameobjectname, float X, float Y, float time, float delaytime,iTween.EaseType easingEffect,string oncompltefunction,GameObject obj) {
-		iTween.MoveTo   (gameobjectname,iTween.Hash("x",X, "y",Y, "time",time, "delay",delaytime, "easetype", easingEffect,"oncomplete",oncompltefunction,"oncompletetarget",obj));
+    public void Moveto (GameObject objectToMove, float X, float Y, float time, float delaytime,iTween.EaseType easingEffect,string oncompletefunction,GameObject obj) {
+		iTween.MoveTo   (objectToMove,iTween.Hash("x",X, "y",Y, "time",time, "delay",delaytime, "easetype", easingEffect,"oncomplete",oncompletefunction,"oncompletetarget",obj));
     }
         
     
