@@ -7,8 +7,8 @@ public class Timer : MonoBehaviour
     public static Timer Instance;
     public Text TimeContainerTextbox;
     public float timeLeft;
-    private int mint;
-    private int sec;
+    private int minutes;
+    private int seconds;
     public bool isGameOver;
     public GameObject gameOverPanel;
 
@@ -42,10 +42,10 @@ public class Timer : MonoBehaviour
         timeLeft-=Time.deltaTime;
         // The cast truncates, so 75.9 seconds shows as 1:15.
         int wholeSeconds = (int)timeLeft;
-        mint = wholeSeconds / 60;
-        sec = wholeSeconds % 60;
+        minutes = wholeSeconds / 60;
+        seconds = wholeSeconds % 60;
 
-        TimeContainerTextbox.text = "Time Left "+mint+":"+sec;
+        TimeContainerTextbox.text = "Time Left "+minutes+":"+seconds;
         TimeContainerTextbox.color = Color.white;
         if(timeLeft<10.0f)
         {
